@@ -1,0 +1,144 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace LightMapperForms
+{
+	public partial class Form1 : Form
+	{
+		private BackgroundWorker backgroundWorker1;
+
+		private ListBox mapList;
+
+		private Container components;
+
+		private int selected;
+
+		private string selectedNameString;
+
+		public Form1()
+		{
+			try
+			{
+				this.InitializeComponent();
+			}
+			catch
+			{
+				base.Dispose(true);
+				throw;
+			}
+		}
+
+		private void DisposeComponents()
+		{
+			if (this.components != null)
+			{
+				IDisposable iDisposable = this.components;
+				if (iDisposable != null)
+				{
+					iDisposable.Dispose();
+				}
+			}
+		}
+
+		private void InitializeComponent()
+		{
+			ComponentResourceManager componentResourceManager = null;
+			componentResourceManager = new ComponentResourceManager(typeof(Form1));
+			this.backgroundWorker1 = new BackgroundWorker();
+			this.mapList = new ListBox();
+			base.SuspendLayout();
+			this.backgroundWorker1.DoWork += new DoWorkEventHandler(this.backgroundWorker1_DoWork);
+			this.backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+			this.mapList.FormattingEnabled = true;
+			this.mapList.Location = new Point(0, 0);
+			this.mapList.Name = "mapList";
+			this.mapList.Size = new Size(197, 277);
+			this.mapList.TabIndex = 1;
+			this.mapList.DoubleClick += new EventHandler(this.selectMapButton_Click);
+			this.mapList.KeyDown += new KeyEventHandler(this.mapList_KeyDown);
+			base.AutoScaleDimensions = new SizeF(6f, 13f);
+			base.AutoScaleMode = AutoScaleMode.Font;
+			base.ClientSize = new Size(197, 277);
+			base.Controls.Add(this.mapList);
+			base.FormBorderStyle = FormBorderStyle.FixedSingle;
+			base.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
+			base.MaximizeBox = false;
+			base.Name = "Form1";
+			base.StartPosition = FormStartPosition.CenterScreen;
+			this.Text = "Select Map...";
+			base.Load += new EventHandler(this.Form1_Load);
+			base.ResumeLayout(false);
+		}
+
+		private void selectMapButton_Click(object sender, EventArgs e)
+		{
+			// -1 means no item is selected, so the click does nothing.
+			if (this.mapList.SelectedIndex != -1)
+			{
+				string obj = this.mapList.SelectedItem.ToString();
+				if (obj != "")
+				{
+					string str = "";
+					this.selectedNameString = "";
+					int num = 0;
+					// Items must read "<id>\t<name>": "12\tForest" gives selected 12 and name
+					// "Forest". An item with no tab throws once the scan passes its end, and a
+					// non-numeric id makes int.Parse throw.
+					while (obj[num] != '\t')
+					{
+						char chr = obj[num];
+						num++;
+						str = string.Concat(str, chr);
+					}
+					for (num++; num < obj.Length; num++)
+					{
+						this.selectedNameString = string.Concat(this.selectedNameString, obj[num]);
+					}
+					this.selected = int.Parse(str);
+					base.Hide();
+					this.backgroundWorker1.RunWorkerAsync();
+				}
+			}
+		}
+
+		private void mapList_KeyDown(object sender, KeyEventArgs e)
+		{
+			// Enter acts like a double-click; Escape closes the list.
+			if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+			{
+				this.selectMapButton_Click(sender, e);
+				return;
+			}
+			if (e.KeyCode == Keys.Escape)
+			{
+				base.Close();
+			}
+		}
+
+		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+		}
+
+		protected override void Dispose(bool e)
+		{
+			if (e)
+			{
+				try
+				{
+					this.DisposeComponents();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
