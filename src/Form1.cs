@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 
@@ -118,8 +121,37 @@ namespace LightMapperForms
 			}
 		}
 
+		private void Form1_Load(object sender, EventArgs e)
+		{
+			this.mapList.Items.AddRange(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "maps.txt")));
+		}
+
+		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+		{
+			// Each line of lights.txt reads "ID MapID X Y Z InnerRadius OuterRadius", tab-separated.
+			List<Light> lights = new List<Light>();
+			foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lights.txt")))
+			{
+				float[] values = Array.ConvertAll(line.Split('\t'), value => float.Parse(value, CultureInfo.InvariantCulture));
+				if (values[1] == this.selected)
+				{
+					lights.Add(new Light { ID = (int)values[0], X = values[2], Y = values[3], InnerRadius = values[5], OuterRadius = values[6] });
+				}
+			}
+			e.Result = lights;
+		}
+
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			MapWindow mapWindow = new MapWindow((List<Light>)e.Result);
+			mapWindow.Text = this.selectedNameString;
+			mapWindow.FormClosed += new FormClosedEventHandler(this.mapWindow_FormClosed);
+			mapWindow.Show();
+		}
+
+		private void mapWindow_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			base.Show();
 		}
 
 		protected override void Dispose(bool e)
