@@ -78,11 +78,13 @@ namespace LightMapperForms
 			// The light under the pointer is the one whose centre is nearest, of those whose outer
 			// circle holds the pointer.
 			float scale = this.Scale();
+			float x = e.X / scale + this.left;
+			float y = e.Y / scale + this.top;
 			Light nearest = null;
 			double nearestDistance = double.MaxValue;
 			foreach (Light light in this.lights)
 			{
-				double distance = Math.Sqrt(Math.Pow(e.X / scale + this.left - light.X, 2) + Math.Pow(e.Y / scale + this.top - light.Y, 2));
+				double distance = Math.Sqrt((x - light.X) * (x - light.X) + (y - light.Y) * (y - light.Y));
 				if (distance <= light.OuterRadius && distance < nearestDistance)
 				{
 					nearest = light;
