@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Resources;
 using System.Windows.Forms;
 
 namespace LightMapperForms
@@ -38,18 +37,13 @@ namespace LightMapperForms
 		{
 			if (this.components != null)
 			{
-				IDisposable iDisposable = this.components;
-				if (iDisposable != null)
-				{
-					iDisposable.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 
 		private void InitializeComponent()
 		{
-			ComponentResourceManager componentResourceManager = null;
-			componentResourceManager = new ComponentResourceManager(typeof(Form1));
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Form1));
 			this.backgroundWorker1 = new BackgroundWorker();
 			this.mapList = new ListBox();
 			base.SuspendLayout();
@@ -92,9 +86,8 @@ namespace LightMapperForms
 					// non-numeric id makes int.Parse throw.
 					while (obj[num] != '\t')
 					{
-						char chr = obj[num];
+						str = string.Concat(str, obj[num]);
 						num++;
-						str = string.Concat(str, chr);
 					}
 					for (num++; num < obj.Length; num++)
 					{
@@ -110,7 +103,7 @@ namespace LightMapperForms
 		private void mapList_KeyDown(object sender, KeyEventArgs e)
 		{
 			// Enter acts like a double-click; Escape closes the list.
-			if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+			if (e.KeyCode == Keys.Return)
 			{
 				this.selectMapButton_Click(sender, e);
 				return;

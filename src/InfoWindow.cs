@@ -45,11 +45,7 @@ namespace LightMapperForms
 		{
 			if (this.components != null)
 			{
-				IDisposable iDisposable = this.components;
-				if (iDisposable != null)
-				{
-					iDisposable.Dispose();
-				}
+				this.components.Dispose();
 			}
 		}
 
