@@ -54,7 +54,7 @@ namespace LightMapperForms
 			this.mapList.Name = "mapList";
 			this.mapList.Size = new Size(197, 277);
 			this.mapList.TabIndex = 1;
-			this.mapList.DoubleClick += new EventHandler(this.selectMapButton_Click);
+			this.mapList.DoubleClick += new EventHandler(this.mapList_DoubleClick);
 			this.mapList.KeyDown += new KeyEventHandler(this.mapList_KeyDown);
 			base.AutoScaleDimensions = new SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;
@@ -70,30 +70,30 @@ namespace LightMapperForms
 			base.ResumeLayout(false);
 		}
 
-		private void selectMapButton_Click(object sender, EventArgs e)
+		private void mapList_DoubleClick(object sender, EventArgs e)
 		{
 			// -1 means no item is selected, so the click does nothing.
 			if (this.mapList.SelectedIndex != -1)
 			{
-				string obj = this.mapList.SelectedItem.ToString();
-				if (obj != "")
+				string item = this.mapList.SelectedItem.ToString();
+				if (item != "")
 				{
-					string str = "";
+					string idString = "";
 					this.selectedNameString = "";
-					int num = 0;
+					int index = 0;
 					// Items must read "<id>\t<name>": "12\tForest" gives selected 12 and name
 					// "Forest". An item with no tab throws once the scan passes its end, and a
 					// non-numeric id makes int.Parse throw.
-					while (obj[num] != '\t')
+					while (item[index] != '\t')
 					{
-						str = string.Concat(str, obj[num]);
-						num++;
+						idString += item[index];
+						index++;
 					}
-					for (num++; num < obj.Length; num++)
+					for (index++; index < item.Length; index++)
 					{
-						this.selectedNameString = string.Concat(this.selectedNameString, obj[num]);
+						this.selectedNameString += item[index];
 					}
-					this.selected = int.Parse(str);
+					this.selected = int.Parse(idString);
 					base.Hide();
 					this.backgroundWorker1.RunWorkerAsync();
 				}
@@ -105,7 +105,7 @@ namespace LightMapperForms
 			// Enter acts like a double-click; Escape closes the list.
 			if (e.KeyCode == Keys.Return)
 			{
-				this.selectMapButton_Click(sender, e);
+				this.mapList_DoubleClick(sender, e);
 				return;
 			}
 			if (e.KeyCode == Keys.Escape)
