@@ -147,9 +147,9 @@ namespace LightMapperForms
 			base.Show();
 		}
 
-		protected override void Dispose(bool e)
+		protected override void Dispose(bool disposing)
 		{
-			if (e)
+			if (disposing)
 			{
 				try
 				{

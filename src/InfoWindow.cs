@@ -192,21 +192,21 @@ namespace LightMapperForms
 		{
 		}
 
-		public void SetID(int mapID, bool reset)
+		public void SetID(int id, bool reset)
 		{
 			if (!reset)
 			{
 				// With reset set, the label goes back to its starting "-"; otherwise it shows the
 				// number.
-				this.info_ID.Text = string.Concat("", mapID);
+				this.info_ID.Text = id.ToString();
 				return;
 			}
 			this.info_ID.Text = "-";
 		}
 
-		protected override void Dispose(bool e)
+		protected override void Dispose(bool disposing)
 		{
-			if (e)
+			if (disposing)
 			{
 				try
 				{
